@@ -1,12 +1,7 @@
 using System;
 using System.Text;
-using Android.App;
 using Android.Content;
-using Android.Graphics;
-using Android.OS;
 using Android.Runtime;
-using Android.Text;
-using Android.Widget;
 using Java.Interop;
 using Java.IO;
 using Com.Lansavan.Push.Data;
@@ -73,7 +68,7 @@ namespace Com.Lansavan.Push.Logic
 		protected PushStorage(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) {
 		}
 		[Register (".ctor", "()V", "")]
-		public PushStorage()
+		public unsafe PushStorage()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 

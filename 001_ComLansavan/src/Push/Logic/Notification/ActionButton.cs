@@ -1,12 +1,7 @@
 using System;
 using System.Text;
-using Android.App;
 using Android.Content;
-using Android.Graphics;
-using Android.OS;
 using Android.Runtime;
-using Android.Text;
-using Android.Widget;
 using Java.Interop;
 using Java.IO;
 using Org.Json;
