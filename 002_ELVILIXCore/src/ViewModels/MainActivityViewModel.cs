@@ -7,7 +7,7 @@
  * visibility follows the shared controller's error, memory and warning state through its change
  * events. RootDetected rebuilds the bar and opens the home page that matches IsRoot.
  */
-using CoreResources;
+using static ELVILIX.Core.CoreResources;
 using ELVILIX.Core.Interfaces;
 using ELVILIX.Core.Models.AttentionNotification;
 using ELVILIX.Core.PresentationHints;

@@ -5,7 +5,6 @@
  * than a thread-pool thread. It keeps the token in a field so the subscription lasts as long as
  * the object. It builds no navigation bar, commands or alert indicators.
  */
-using CoreResources;
 using ELVILIX.Core.Interfaces;
 using ELVILIX.Core.Models.AttentionNotification;
 using ELVILIX.Core.PresentationHints;

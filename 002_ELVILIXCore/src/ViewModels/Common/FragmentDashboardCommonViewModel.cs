@@ -128,7 +128,7 @@ namespace ELVILIX.Core.ViewModels.Common
         /// </summary>
         private void ShowInfo(string title, string text, string secondButtonLabel = null, Action secondButtonDelegate = null)
         {
-            _messageCreatorService.CreateAlertCompat(title, 0, false, text, "OK", null, secondButtonLabel, secondButtonDelegate);
+            _messageCreatorService.CreateAlertCompat(title, 0, false, text, "OK", null, secondButtonLabel, secondButtonDelegate, null, null);
         }
 
         private IMvxCommand _gamesClick;

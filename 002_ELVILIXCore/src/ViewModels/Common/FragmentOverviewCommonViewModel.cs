@@ -9,7 +9,6 @@
  * data update shows the week again.
  */
 using ELVILIX.Core.Interfaces;
-using ELVILIX.Core.Messaging.Messages;
 using ELVILIX.Core.Models.Overview;
 using ELVILIX.Core.ViewModels.Base;
 using MvvmCross.Commands;
@@ -758,7 +757,7 @@ namespace ELVILIX.Core.ViewModels.Common
 						Color = OxyColor.FromArgb((byte)mvxColor.A, (byte)mvxColor.R, (byte)mvxColor.G, (byte)mvxColor.B),
 						MarkerFill = OxyColor.FromArgb((byte)backgroundColor.A, (byte)backgroundColor.R, (byte)backgroundColor.G, (byte)backgroundColor.B),
 						MarkerStroke = OxyColor.FromArgb((byte)mvxColor.A, (byte)mvxColor.R, (byte)mvxColor.G, (byte)mvxColor.B),
-						Smooth = true
+						InterpolationAlgorithm = InterpolationAlgorithms.CanonicalSpline
 					};
 					// This second series has an invisible line and exists only to draw one circle
 					// marker at the series' last point.

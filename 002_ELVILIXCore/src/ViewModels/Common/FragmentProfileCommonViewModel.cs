@@ -6,7 +6,6 @@
  * runs the upload on a thread-pool task.
  */
 using ELVILIX.Core.Interfaces;
-using ELVILIX.Core.Models.Prefs;
 using ELVILIX.Core.ViewModels.Base;
 using MvvmCross;
 using MvvmCross.Commands;

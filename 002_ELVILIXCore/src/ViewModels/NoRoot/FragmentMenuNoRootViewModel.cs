@@ -73,10 +73,10 @@ namespace ELVILIX.Core.ViewModels.NoRoot
 				IconDrawable = "vector_icon_history"
 			});
 
-			// Redeem and Profile also open shared view models, without a NoRoot or Common suffix.
+			// Redeem and Profile also open shared view models.
 			Items.Add(new MenuItem
 			{
-				OpenAction = new MvxAsyncCommand(async () => await NavigationService.Navigate<FragmentRedeemViewModel>(), null),
+				OpenAction = new MvxAsyncCommand(async () => await NavigationService.Navigate<FragmentRedeemCommonViewModel>(), null),
 				Title = TextSource.GetText("label_place_redeem"),
 				IconDrawable = "vector_icon_redeem"
 			});
@@ -97,7 +97,7 @@ namespace ELVILIX.Core.ViewModels.NoRoot
 
 			Items.Add(new MenuItem
 			{
-				OpenAction = new MvxAsyncCommand(async () => await NavigationService.Navigate<FragmentProfileViewModel>(), null),
+				OpenAction = new MvxAsyncCommand(async () => await NavigationService.Navigate<FragmentProfileCommonViewModel>(), null),
 				Title = TextSource.GetText("label_place_profile"),
 				IconDrawable = "vector_icon_profile"
 			});
