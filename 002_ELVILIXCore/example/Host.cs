@@ -567,7 +567,8 @@ namespace ELVILIX.Example
         /// <summary>
         /// A value typed on the command line, for a target type: text for strings, a name for enums,
         /// a path to an object of the app (a list becomes an ObservableCollection where one is
-        /// needed), else JSON (numbers, true/false, "#AARRGGBB" colours, objects).
+        /// needed), else JSON (numbers, true/false, "#AARRGGBB" colours, objects; an object whose
+        /// constructor takes the top page is built for it).
         /// </summary>
         object Value(string text, Type type)
         {
@@ -601,6 +602,15 @@ namespace ELVILIX.Example
             catch (JsonReaderException)
             {
                 token = new JValue(text);
+            }
+            // An item that is built for its page (as the phone's view builds an attached file for
+            // the contact page) gets the top page, then the JSON's values.
+            var forPage = type.GetConstructors().FirstOrDefault(c => c.GetParameters().Length == 1 && c.GetParameters()[0].ParameterType.IsInstanceOfType(TopPage));
+            if (forPage != null && token is JObject fields)
+            {
+                var item = forPage.Invoke(new object[] { TopPage });
+                JsonSerializer.Create(MainMagnetService.DataSettings).Populate(fields.CreateReader(), item);
+                return item;
             }
             return token.ToObject(type, JsonSerializer.Create(MainMagnetService.DataSettings));
         }
