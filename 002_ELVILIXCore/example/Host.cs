@@ -461,10 +461,8 @@ namespace ELVILIX.Example
             if (result is Task task)
             {
                 await task;
-                var resultProperty = task.GetType().GetProperty("Result");
-                result = method.ReturnType.IsGenericType ? resultProperty?.GetValue(task) : null;
                 if (method.ReturnType.IsGenericType)
-                    _out.WriteLine("[call] returned " + Describe(result));
+                    _out.WriteLine("[call] returned " + Describe(task.GetType().GetProperty("Result").GetValue(task)));
             }
             else if (method.ReturnType != typeof(void))
             {
@@ -676,7 +674,7 @@ namespace ELVILIX.Example
                 if (item == null || item is false || (item is string s && s.Length == 0)
                     || (item.GetType().IsValueType && !(item is Enum) && item.Equals(Activator.CreateInstance(item.GetType()))))
                     continue;
-                parts.Add(property.Name + "=" + (item is IEnumerable && !(item is string) ? Describe(item) : IsScalar(item) ? Describe(item) : item.GetType().Name));
+                parts.Add(property.Name + "=" + (IsScalar(item) || item is IEnumerable ? Describe(item) : item.GetType().Name));
             }
             return string.Join(", ", parts);
         }
@@ -755,15 +753,7 @@ namespace ELVILIX.Example
             if (!(owner is INotifyPropertyChanged notifying))
                 return;
             var watch = new Watch { Owner = owner, Label = label };
-            PropertyChangedEventHandler handler = (sender, e) =>
-            {
-                Record(label, e.PropertyName, owner);
-                lock (_lock)
-                {
-                    if (_watches.Contains(watch))
-                        WatchItems(watch, e.PropertyName);
-                }
-            };
+            PropertyChangedEventHandler handler = (sender, e) => Changed(watch, e.PropertyName);
             notifying.PropertyChanged += handler;
             watch.Detach = () => notifying.PropertyChanged -= handler;
             _watches.Add(watch);
@@ -809,19 +799,25 @@ namespace ELVILIX.Example
             }
             if (list is INotifyCollectionChanged changing)
             {
-                NotifyCollectionChangedEventHandler listHandler = (sender, e) =>
-                {
-                    Record(watch.Label, propertyName, watch.Owner);
-                    lock (_lock)
-                    {
-                        if (_watches.Contains(watch))
-                            WatchItems(watch, propertyName);
-                    }
-                };
+                NotifyCollectionChangedEventHandler listHandler = (sender, e) => Changed(watch, propertyName);
                 changing.CollectionChanged += listHandler;
                 detaches.Add(() => changing.CollectionChanged -= listHandler);
             }
             watch.Items[propertyName] = () => detaches.ForEach(d => d());
+        }
+
+        /// <summary>
+        /// Records a change of a watched object's property, and watches the items of its new value
+        /// while the object is still watched.
+        /// </summary>
+        void Changed(Watch watch, string propertyName)
+        {
+            Record(watch.Label, propertyName, watch.Owner);
+            lock (_lock)
+            {
+                if (_watches.Contains(watch))
+                    WatchItems(watch, propertyName);
+            }
         }
 
         void Record(string label, string propertyName, object owner)

@@ -16,22 +16,7 @@ namespace MvvmCross
 
         public static T Resolve<T>() where T : class => IoCProvider.Resolve<T>();
 
-        public static bool CanResolve<T>() where T : class => IoCProvider.CanResolve<T>();
-
         public static void RegisterSingleton<TInterface>(TInterface instance) where TInterface : class
             => IoCProvider.RegisterSingleton(instance);
-
-        public static void RegisterSingleton<TInterface>(Func<TInterface> factory) where TInterface : class
-            => IoCProvider.RegisterSingleton(factory);
-
-        public static void LazyConstructAndRegisterSingleton<TInterface, TType>()
-            where TInterface : class where TType : class, TInterface
-            => IoCProvider.LazyConstructAndRegisterSingleton<TInterface, TType>();
-
-        public static void RegisterType<TInterface, TType>()
-            where TInterface : class where TType : class, TInterface
-            => IoCProvider.RegisterType<TInterface, TType>();
-
-        public static T IoCConstruct<T>() where T : class => IoCProvider.IoCConstruct<T>();
     }
 }

@@ -11,7 +11,6 @@ namespace MvvmCross.Commands
     {
         void Execute();
         bool CanExecute();
-        void RaiseCanExecuteChanged();
     }
 
     public interface IMvxCommand<T> : IMvxCommand
@@ -21,13 +20,12 @@ namespace MvvmCross.Commands
     }
 
     /// <summary>
-    /// Shared part of the commands: the CanExecuteChanged event.
+    /// Shared part of the commands: the CanExecuteChanged event, which nothing here raises, since
+    /// the core never asks its views to check a command again.
     /// </summary>
     public abstract class MvxCommandBase
     {
-        public event EventHandler CanExecuteChanged;
-
-        public void RaiseCanExecuteChanged() => CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+        public event EventHandler CanExecuteChanged { add { } remove { } }
 
         /// <summary>
         /// A command argument as the typed delegate takes it; null gives the type's default.

@@ -1,7 +1,6 @@
 /*
  * Stand-in of MvvmCross written for this project: a small IoC container. It holds singletons
- * (given, or built lazily on first resolve) and types built anew on each resolve, and constructs
- * any class by constructor injection: the public constructor with the most parameters that the
+ * (given, or built lazily on first resolve), and constructs any class by constructor injection: the public constructor with the most parameters that the
  * container can all resolve is used.
  */
 using System;
@@ -14,19 +13,11 @@ namespace MvvmCross.IoC
     public interface IMvxIoCProvider
     {
         bool CanResolve(Type type);
-        bool CanResolve<T>() where T : class;
         object Resolve(Type type);
         T Resolve<T>() where T : class;
-        bool TryResolve<T>(out T resolved) where T : class;
         void RegisterSingleton<TInterface>(TInterface instance) where TInterface : class;
         void RegisterSingleton<TInterface>(Func<TInterface> factory) where TInterface : class;
-        void RegisterSingleton(Type type, object instance);
-        void LazyConstructAndRegisterSingleton<TInterface, TType>() where TInterface : class where TType : class, TInterface;
-        void ConstructAndRegisterSingleton<TInterface, TType>() where TInterface : class where TType : class, TInterface;
-        void RegisterType<TInterface, TType>() where TInterface : class where TType : class, TInterface;
-        void RegisterType<TInterface>(Func<TInterface> factory) where TInterface : class;
         object IoCConstruct(Type type);
-        T IoCConstruct<T>() where T : class;
     }
 
     public class MvxIoCProvider : IMvxIoCProvider
@@ -41,8 +32,6 @@ namespace MvvmCross.IoC
                 return _resolvers.ContainsKey(type);
         }
 
-        public bool CanResolve<T>() where T : class => CanResolve(typeof(T));
-
         public object Resolve(Type type)
         {
             Func<object> resolver;
@@ -56,34 +45,11 @@ namespace MvvmCross.IoC
 
         public T Resolve<T>() where T : class => (T)Resolve(typeof(T));
 
-        public bool TryResolve<T>(out T resolved) where T : class
-        {
-            resolved = CanResolve<T>() ? Resolve<T>() : null;
-            return resolved != null;
-        }
-
         public void RegisterSingleton<TInterface>(TInterface instance) where TInterface : class
-            => RegisterSingleton(typeof(TInterface), instance);
-
-        public void RegisterSingleton(Type type, object instance)
-            => Register(type, () => instance);
+            => Register(typeof(TInterface), () => instance);
 
         public void RegisterSingleton<TInterface>(Func<TInterface> factory) where TInterface : class
             => Register(typeof(TInterface), Once(() => factory()));
-
-        public void LazyConstructAndRegisterSingleton<TInterface, TType>() where TInterface : class where TType : class, TInterface
-            => Register(typeof(TInterface), Once(() => IoCConstruct(typeof(TType))));
-
-        public void ConstructAndRegisterSingleton<TInterface, TType>() where TInterface : class where TType : class, TInterface
-            => RegisterSingleton<TInterface>(IoCConstruct<TType>());
-
-        public void RegisterType<TInterface, TType>() where TInterface : class where TType : class, TInterface
-            => Register(typeof(TInterface), () => IoCConstruct(typeof(TType)));
-
-        public void RegisterType<TInterface>(Func<TInterface> factory) where TInterface : class
-            => Register(typeof(TInterface), () => factory());
-
-        public T IoCConstruct<T>() where T : class => (T)IoCConstruct(typeof(T));
 
         /// <summary>
         /// Builds the type through the public constructor with the most parameters that are all

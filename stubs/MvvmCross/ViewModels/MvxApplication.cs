@@ -7,12 +7,7 @@ using MvvmCross.Navigation;
 
 namespace MvvmCross.ViewModels
 {
-    public interface IMvxApplication
-    {
-        void Initialize();
-    }
-
-    public class MvxApplication : IMvxApplication
+    public class MvxApplication
     {
         public virtual void Initialize()
         {
@@ -24,7 +19,6 @@ namespace MvvmCross.ViewModels
 
     public interface IMvxAppStart
     {
-        bool IsStarted { get; }
         Task StartAsync(object hint = null);
     }
 
@@ -40,13 +34,13 @@ namespace MvvmCross.ViewModels
             _navigationService = navigationService;
         }
 
-        public bool IsStarted { get; private set; }
+        bool _started;
 
         public async Task StartAsync(object hint = null)
         {
-            if (IsStarted)
+            if (_started)
                 return;
-            IsStarted = true;
+            _started = true;
             await _navigationService.Navigate<TViewModel>();
         }
     }

@@ -8,7 +8,6 @@
  */
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using MvvmCross.Base;
 using System.Threading;
 
@@ -49,8 +48,6 @@ namespace MvvmCross.Plugin.Messenger
     {
         MvxSubscriptionToken Subscribe<TMessage>(Action<TMessage> deliveryAction) where TMessage : MvxMessage;
         MvxSubscriptionToken SubscribeOnThreadPoolThread<TMessage>(Action<TMessage> deliveryAction) where TMessage : MvxMessage;
-        void Unsubscribe<TMessage>(MvxSubscriptionToken token) where TMessage : MvxMessage;
-        bool HasSubscriptionsFor<TMessage>() where TMessage : MvxMessage;
         void Publish<TMessage>(TMessage message) where TMessage : MvxMessage;
     }
 
@@ -75,11 +72,6 @@ namespace MvvmCross.Plugin.Messenger
 
         public MvxSubscriptionToken SubscribeOnThreadPoolThread<TMessage>(Action<TMessage> deliveryAction) where TMessage : MvxMessage
             => Add(deliveryAction, true);
-
-        public void Unsubscribe<TMessage>(MvxSubscriptionToken token) where TMessage : MvxMessage => Remove(token);
-
-        public bool HasSubscriptionsFor<TMessage>() where TMessage : MvxMessage
-            => Live(typeof(TMessage)).Any();
 
         /// <summary>
         /// Hands the message to every live subscription of its type; dead ones are dropped.
