@@ -162,7 +162,7 @@ namespace ComLansavan.Tests
 				LansaVan.SocialNetworkConnect (null);
 			});
 			AssertCall (calls [0], LansaVanClass, "setLogLevel", "(Lcom/lansavan/core/utils/log/LogLevel;)V", JavaSide.Of (LogLevel.Warn));
-			Assert.Equal ("Warn", calls [0].Args [0].ToString ());
+			Assert.Equal ("WARN", calls [0].Args [0].ToString ());
 			AssertCall (calls [1], LansaVanClass, "setTrackingAvailability", "(Z)V", false);
 			Assert.Equal (new object [] { null }, calls [2].Args);
 		}
@@ -231,13 +231,13 @@ namespace ComLansavan.Tests
 			Assert.Same (VerifyStatus.Invalid, VerifyStatus.Invalid);
 			Assert.NotSame (VerifyStatus.Valid, VerifyStatus.Invalid);
 			Assert.NotSame ((object) TimeStatus.Valid, VerifyStatus.Valid);
-			Assert.Same (LogLevel.Error, LogLevel.ValueOf ("Error"));
+			Assert.Same (LogLevel.Error, LogLevel.ValueOf ("ERROR"));
 			Assert.Same (HttpMethod.Post, HttpMethod.ValueOf ("POST"));
 			Assert.Same (StartSessionEvent.Resumed, StartSessionEvent.ValueOf ("Resumed"));
 			Assert.Equal (new [] { VerifyStatus.InternalError, VerifyStatus.Invalid, VerifyStatus.ServerError, VerifyStatus.Valid }, VerifyStatus.Values ());
 			Assert.Equal (new [] { TimeStatus.Forward, TimeStatus.Rewind, TimeStatus.Valid }, TimeStatus.Values ());
 			Assert.Equal (new [] { StartSessionEvent.New, StartSessionEvent.Resumed }, StartSessionEvent.Values ());
-			Assert.Equal (new [] { "Assert", "Debug", "Error", "Info", "No", "Verbose", "Warn" }, LogLevel.Values ().Select (v => v.ToString ()));
+			Assert.Equal (new [] { "ASSERT", "DEBUG", "ERROR", "INFO", "NO", "VERBOSE", "WARN" }, LogLevel.Values ().Select (v => v.ToString ()));
 			Assert.Equal (new [] { "CONNECT", "DELETE", "GET", "HEAD", "OPTIONS", "PATCH", "POST", "PUT", "TRACE" }, HttpMethod.Values ().Select (v => v.ToString ()));
 		}
 

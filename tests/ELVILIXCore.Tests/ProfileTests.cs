@@ -2,6 +2,7 @@
  * The profile page through the host: storage figures of this machine's disk, the recruiter field,
  * the send-log button and logout to the login page.
  */
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using ELVILIX.Core;
 using ELVILIX.Core.Interfaces;
@@ -32,6 +33,18 @@ namespace ELVILIXCore.Tests
             Assert.Contains(string.Format("of {0:0.0} GB", state.TotalGigabytes), page.StorageStateDescription);
             Assert.True(page.SendLogEnable);
             Assert.Contains("[server] send log file", await app.Run("tap SendLogCommand"));
+        }
+
+        [Fact]
+        public async Task A_view_bound_before_initialization_ends_hears_of_the_storage_description()
+        {
+            var (_, page) = await OpenProfile();
+            var raised = new List<string>();
+            page.PropertyChanged += (sender, e) => raised.Add(e.PropertyName);
+
+            await page.Initialize();
+
+            Assert.Contains(nameof(page.StorageStateDescription), raised);
         }
 
         [Theory]

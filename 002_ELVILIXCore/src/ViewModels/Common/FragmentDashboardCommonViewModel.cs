@@ -60,6 +60,13 @@ namespace ELVILIX.Core.ViewModels.Common
             _controllerService.Controller.DashboardAccountWandiPercentChanged += UpdateDashboardAccountWandiProgress;
         }
 
+        public override void ViewDestroy(bool viewFinishing = true)
+        {
+            _controllerService.Controller.UserLevelIntChanged -= UpdateDashboardAccountWandiProgress;
+            _controllerService.Controller.DashboardAccountWandiPercentChanged -= UpdateDashboardAccountWandiProgress;
+            base.ViewDestroy(viewFinishing);
+        }
+
         /// <summary>
         /// Resolved through the service on every access, so each property read and each tap reads
         /// whatever controller the service holds at that moment.
@@ -314,14 +321,13 @@ namespace ELVILIX.Core.ViewModels.Common
                             int dashboardInstallsCounter = Controller.DashboardInstallsCounter;
                             int dashboardInstallsProgress = Controller.DashboardInstallsPercent;
                             int userLevel = Controller.UserLevelInt;
-                            // Takes the last bonus entry whose Level equals the user's level. If
-                            // none matches, levelData is null and the next line throws. The catch
-                            // then suppresses the alert, even for the level and uptime messages
-                            // that don't use the bonus.
+                            // Takes the last bonus entry whose Level equals the user's level, or
+                            // null when none matches.
                             LevelEarn levelData = Controller.LevelsBonuses.LastOrDefault(level => level.Level == userLevel);
                             // The points per install shown to the user are the sum of the two
-                            // bonuses; for example, BonusInstall 10 and BonusRun 5 print 15.
-                            int userLevelBonusPerInstall = levelData.BonusInstall + levelData.BonusRun;
+                            // bonuses; for example, BonusInstall 10 and BonusRun 5 print 15. Without
+                            // an entry for the level they are 0.
+                            int userLevelBonusPerInstall = levelData == null ? 0 : levelData.BonusInstall + levelData.BonusRun;
                             int uptimeLevel3 = Controller.UptimeLevel3;
                             int installsNeedCount = Controller.InstallsNeedCount;
 

@@ -19,6 +19,7 @@ namespace ELVILIX.Core.ViewModels.Common
         : FragmentBaseViewModel
     {
         protected readonly IControllerService _controllerService;
+        ControllerCore.PropertyChangedHandler onGameItemsChangedHandler;
 
         public FragmentGamesCommonViewModel(IControllerService controllerService,
             IMvxLogProvider logProvider, IMvxNavigationService navigationService)
@@ -32,7 +33,7 @@ namespace ELVILIX.Core.ViewModels.Common
             await base.Initialize();
 
             GameItems = new ObservableCollection<GameListItemValue>();
-            ControllerCore.PropertyChangedHandler onGameItemsChangedHandler = () =>
+            onGameItemsChangedHandler = () =>
             {
                 GameItems = Controller.GameItems;
             };
@@ -45,6 +46,12 @@ namespace ELVILIX.Core.ViewModels.Common
             {
                 return GameItems = Controller.GameItems;
             });
+        }
+
+        public override void ViewDestroy(bool viewFinishing = true)
+        {
+            Controller.OnGameItemsChanged -= onGameItemsChangedHandler;
+            base.ViewDestroy(viewFinishing);
         }
         
         public ControllerCore Controller => _controllerService.Controller;

@@ -52,6 +52,7 @@ namespace ELVILIX.Core.ViewModels.Common
         private int _conditionInstallsPoints;
         private int _conditionMonthBonusHours;
         private int _conditionMonthBonusPoints;
+        private ControllerCore.PropertyChangedHandler _onLevelsItemsChanged;
 
         public FragmentLevelsCommonViewModel(IControllerService controllerService,
             IMessageCreatorService messageCreatorService,
@@ -82,11 +83,18 @@ namespace ELVILIX.Core.ViewModels.Common
             // The handler is subscribed only after the first load, so a change raised earlier is
             // not seen. On each later change the panel is hidden before the list is replaced,
             // because its copied figures come from an item of the previous list.
-            _controllerService.Controller.OnLevelsItemsChanged += () =>
+            _onLevelsItemsChanged = () =>
             {
                 IsConditionScreenShowed = false;
                 LevelsItems = Controller.LevelsItems;
             };
+            _controllerService.Controller.OnLevelsItemsChanged += _onLevelsItemsChanged;
+        }
+
+        public override void ViewDestroy(bool viewFinishing = true)
+        {
+            _controllerService.Controller.OnLevelsItemsChanged -= _onLevelsItemsChanged;
+            base.ViewDestroy(viewFinishing);
         }
 
         /// <summary>

@@ -78,6 +78,12 @@ namespace ELVILIX.Core.ViewModels.Common
 			_controllerService.Controller.OverviewDataChanged += UpdateBindableData;
 		}
 
+		public override void ViewDestroy(bool viewFinishing = true)
+		{
+			_controllerService.Controller.OverviewDataChanged -= UpdateBindableData;
+			base.ViewDestroy(viewFinishing);
+		}
+
 		public ControllerCore Controller => _controllerService.Controller;
 
 		/// <summary>

@@ -61,7 +61,7 @@ namespace ELVILIX.Core.ViewModels.Common
             // Storage is read once per initialization and does not refresh while the screen stays
             // open; the cast to int drops any fraction, so 42.7 becomes 42.
             StorageUsedPercent = (int)storageState.PercentUsed;
-            _storageStateDescription = storageState.GetShortDescription();
+            StorageStateDescription = storageState.GetShortDescription();
 
             // The recruiter can be edited only while the controller has none recorded; once one
             // exists the field is read-only.

@@ -8,60 +8,60 @@ namespace Com.Lansavan.Core.Utils.Log
 	[global::Android.Runtime.Register ("com/lansavan/core/utils/log/LogLevel", DoNotGenerateAcw=true)]
 	public sealed class LogLevel : global::Java.Lang.Enum {
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.lansavan.core.utils.log']/class[@name='LogLevel']/field[@name='ASSERT']"
-		[Register ("Assert")]
+		[Register ("ASSERT")]
 		public static global::Com.Lansavan.Core.Utils.Log.LogLevel Assert {
 			get {
 				// The field name in the signature string has to match the Java field; GetObject
 				// returns the peer for the constant's handle and takes over the local reference.
-				return global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Utils.Log.LogLevel>(_members.StaticFields.GetObjectValue ("Assert.Lcom/lansavan/core/utils/log/LogLevel;").Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Utils.Log.LogLevel>(_members.StaticFields.GetObjectValue ("ASSERT.Lcom/lansavan/core/utils/log/LogLevel;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.lansavan.core.utils.log']/class[@name='LogLevel']/field[@name='DEBUG']"
-		[Register ("Debug")]
+		[Register ("DEBUG")]
 		public static global::Com.Lansavan.Core.Utils.Log.LogLevel Debug {
 			get {
-				return global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Utils.Log.LogLevel>(_members.StaticFields.GetObjectValue ("Debug.Lcom/lansavan/core/utils/log/LogLevel;").Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Utils.Log.LogLevel>(_members.StaticFields.GetObjectValue ("DEBUG.Lcom/lansavan/core/utils/log/LogLevel;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.lansavan.core.utils.log']/class[@name='LogLevel']/field[@name='ERROR']"
-		[Register ("Error")]
+		[Register ("ERROR")]
 		public static global::Com.Lansavan.Core.Utils.Log.LogLevel Error {
 			get {
-				return global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Utils.Log.LogLevel>(_members.StaticFields.GetObjectValue ("Error.Lcom/lansavan/core/utils/log/LogLevel;").Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Utils.Log.LogLevel>(_members.StaticFields.GetObjectValue ("ERROR.Lcom/lansavan/core/utils/log/LogLevel;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.lansavan.core.utils.log']/class[@name='LogLevel']/field[@name='INFO']"
-		[Register ("Info")]
+		[Register ("INFO")]
 		public static global::Com.Lansavan.Core.Utils.Log.LogLevel Info {
 			get {
-				return global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Utils.Log.LogLevel>(_members.StaticFields.GetObjectValue ("Info.Lcom/lansavan/core/utils/log/LogLevel;").Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Utils.Log.LogLevel>(_members.StaticFields.GetObjectValue ("INFO.Lcom/lansavan/core/utils/log/LogLevel;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.lansavan.core.utils.log']/class[@name='LogLevel']/field[@name='NO']"
-		[Register ("No")]
+		[Register ("NO")]
 		public static global::Com.Lansavan.Core.Utils.Log.LogLevel No {
 			get {
-				return global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Utils.Log.LogLevel>(_members.StaticFields.GetObjectValue ("No.Lcom/lansavan/core/utils/log/LogLevel;").Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Utils.Log.LogLevel>(_members.StaticFields.GetObjectValue ("NO.Lcom/lansavan/core/utils/log/LogLevel;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.lansavan.core.utils.log']/class[@name='LogLevel']/field[@name='VERBOSE']"
-		[Register ("Verbose")]
+		[Register ("VERBOSE")]
 		public static global::Com.Lansavan.Core.Utils.Log.LogLevel Verbose {
 			get {
-				return global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Utils.Log.LogLevel>(_members.StaticFields.GetObjectValue ("Verbose.Lcom/lansavan/core/utils/log/LogLevel;").Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Utils.Log.LogLevel>(_members.StaticFields.GetObjectValue ("VERBOSE.Lcom/lansavan/core/utils/log/LogLevel;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.lansavan.core.utils.log']/class[@name='LogLevel']/field[@name='WARN']"
-		[Register ("Warn")]
+		[Register ("WARN")]
 		public static global::Com.Lansavan.Core.Utils.Log.LogLevel Warn {
 			get {
-				return global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Utils.Log.LogLevel>(_members.StaticFields.GetObjectValue ("Warn.Lcom/lansavan/core/utils/log/LogLevel;").Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Lansavan.Core.Utils.Log.LogLevel>(_members.StaticFields.GetObjectValue ("WARN.Lcom/lansavan/core/utils/log/LogLevel;").Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
