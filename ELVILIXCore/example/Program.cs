@@ -1,7 +1,7 @@
 /*
  * The console program that starts the app's core with the platform stand-ins (see Host) on a data
- * file, then reads commands from standard input: dotnet run --project 002_ELVILIXCore/example --
- * 002_ELVILIXCore/example/sample.json
+ * file, then reads commands from standard input: dotnet run --project ELVILIXCore/example --
+ * ELVILIXCore/example/sample.json
  */
 using System;
 using System.IO;
@@ -15,7 +15,7 @@ namespace ELVILIX.Example
         {
             if (args.Length != 1 || !File.Exists(args[0]))
             {
-                Console.Error.WriteLine("usage: ELVILIXCore.Example <data file.json>   (a sample: 002_ELVILIXCore/example/sample.json)");
+                Console.Error.WriteLine("usage: ELVILIXCore.Example <data file.json>   (a sample: ELVILIXCore/example/sample.json)");
                 return 2;
             }
             var host = new Host(Console.Out);
