@@ -218,21 +218,6 @@ namespace ELVILIX.Core.ViewModels.Common
 							ProgressColor = CoreResources.Colors.theme_light_color_indicator_pink
 						}
 					};
-					new List<int>();
-					new List<int>();
-					new List<int>();
-					new List<int>();
-					new List<int>();
-					new List<int>();
-					new List<int>();
-					new List<int>();
-					new List<int>();
-					new List<int>();
-					new List<int>();
-					new List<int>();
-					new List<int>();
-					new List<int>();
-					new List<int>();
 					// Sorting by date, oldest first, puts the most recent seven days at the end of
 					// the list, where the week window reads them.
 					List<DayStats> stats = (from od in receivedData
@@ -665,14 +650,14 @@ namespace ELVILIX.Core.ViewModels.Common
 				{
 					foreach (int point in chart)
 					{
-						if ((double)point > maxY)
+						if (point > maxY)
 						{
 							maxY = point;
 						}
 					}
 					// maxX is the highest point index among all series, that is, the longest
 					// series length minus one.
-					if ((double)(chart.Count - 1) > maxX)
+					if (chart.Count - 1 > maxX)
 					{
 						maxX = chart.Count - 1;
 					}
