@@ -365,7 +365,7 @@ namespace ELVILIX.Core.ViewModels
 
     #endregion
 
-    #region message exchange
+    #region bottom navigation
     ObservableCollection<BottomNavigationItem> _bottomNavigationItems;
     /// <summary>
     /// Replacing the whole collection raises a notification so bound views take the new list. Tint
@@ -499,7 +499,7 @@ namespace ELVILIX.Core.ViewModels
       }
       await NavigationService.Navigate<FragmentHomeNoRootViewModel>();
     }
-    #endregion message exchange
+    #endregion bottom navigation
 
     #region attention error
     bool _attentionErrorVisibility;

@@ -31,7 +31,7 @@ namespace ELVILIX.Core.ViewModels.Common
         /// Backing field for LogoutCommand, built on first get so every binding receives the same
         /// instance.
         /// </summary>
-        IMvxCommand LogOut;
+        IMvxCommand logoutCommand;
 
         bool sendLogEnable = false;
         IMvxAsyncCommand sendLogCommand;
@@ -83,7 +83,7 @@ namespace ELVILIX.Core.ViewModels.Common
         {
             get
             {
-                return LogOut = LogOut ?? new MvxCommand(() =>
+                return logoutCommand = logoutCommand ?? new MvxCommand(() =>
                 {
                     // Navigate is not awaited, so the main view model is closed right after
                     // navigation to the login screen starts, and after the controller has been
